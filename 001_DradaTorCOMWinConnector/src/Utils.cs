@@ -63,6 +63,7 @@ namespace DradaTor.COM.Win.Connector
                             &&  sourceProps[i].Name == destProp.Name)
                         {
                             Object value = sourceProps[i].GetValue(sourceObject, null);
+                            if (value is Enum && destProp.PropertyType.IsEnum) value = Enum.Parse(destProp.PropertyType, value.ToString());
                             destProp.SetValue(op, value, null);
                             copied = true;
                         }

@@ -11,6 +11,11 @@ using System.Xml.Serialization;
 using Microsoft.Win32;
 using DradaTor.COM.Win.Connector.WsGroups;
 using DradaTor.COM.Win.Connector.WsTasks;
+using GroupView = DradaTor.COM.Win.Connector.WsGroups.GroupView;
+using GroupTaskCategoryView = DradaTor.COM.Win.Connector.WsGroups.GroupTaskCategoryView;
+using GroupTaskStatusView = DradaTor.COM.Win.Connector.WsTasks.GroupTaskStatusView;
+using CategoryFieldView = DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView;
+using ViewState = DradaTor.COM.Win.Connector.WsTasks.ViewState;
 
 namespace DradaTor.COM.Win.Connector.GUI {
 	public partial class FormTask : Form {

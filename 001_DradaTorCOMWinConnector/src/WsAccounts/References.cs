@@ -871,4 +871,85 @@ namespace DradaTor.COM.Win.Connector.WsAccounts {
             }
         }
     }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="AccountsSoap", Namespace="http://tempuri.org/")]
+    public partial class Accounts : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public Accounts() {
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Login", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public TsAccountInfo Login(string accountId, string password) {
+            object[] results = this.Invoke("Login", new object[] {
+                        accountId,
+                        password});
+            return ((TsAccountInfo)(results[0]));
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(AuthorizationView))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(AccountParamView))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(AccountExternalView))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GroupView))]
+    public partial class GenericView {
+        
+        private ViewState m_stateField;
+        
+        /// <remarks/>
+        public ViewState m_state {
+            get {
+                return this.m_stateField;
+            }
+            set {
+                this.m_stateField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public enum ViewState {
+        
+        /// <remarks/>
+        Unchanged,
+        
+        /// <remarks/>
+        Added,
+        
+        /// <remarks/>
+        Modified,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class WsResponse {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public enum AccountStatus {
+        
+        /// <remarks/>
+        Active,
+    }
 }

@@ -316,4 +316,43 @@ namespace DradaTor.COM.Win.Connector.WsGroups
 
         public string savedStatusControlId { get; set; }
     }
+    [global::System.SerializableAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://tempuri.org/")]
+    public enum ViewState
+    {
+        Unchanged,
+        Added,
+        Modified,
+    }
+    [global::System.SerializableAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://tempuri.org/")]
+    public enum Type
+    {
+    }
+    [global::System.SerializableAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://tempuri.org/")]
+    public class TsAction
+    {
+    }
+    [global::System.SerializableAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://tempuri.org/")]
+    public class CategoryTSCStatusView : GenericView
+    {
+    }
+    [global::System.SerializableAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://tempuri.org/")]
+    public class CategoryTSCStepView : GenericView
+    {
+    }
 }

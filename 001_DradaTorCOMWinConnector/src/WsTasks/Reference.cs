@@ -1943,4 +1943,92 @@ namespace DradaTor.COM.Win.Connector.WsTasks {
             }
         }
     }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="TasksSoap", Namespace="http://tempuri.org/")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GenericView))]
+    public partial class Tasks : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public Tasks() {
+        }
+    
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CreateTaskInit", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WsResponse CreateTaskInit(string groupId, string parentTaskId) {
+            object[] results = this.Invoke("CreateTaskInit", new object[] {
+                        groupId,
+                        parentTaskId});
+            return ((WsResponse)(results[0]));
+        }
+    
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CreateTaskSave", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WsResponse CreateTaskSave(WsRequest request) {
+            object[] results = this.Invoke("CreateTaskSave", new object[] {
+                        request});
+            return ((WsResponse)(results[0]));
+        }
+    
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTaskCategoryFields", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WsResponse GetTaskCategoryFields(WsRequest request, string categoryId, string statusCode, string fieldType) {
+            object[] results = this.Invoke("GetTaskCategoryFields", new object[] {
+                        request,
+                        categoryId,
+                        statusCode,
+                        fieldType});
+            return ((WsResponse)(results[0]));
+        }
+    
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTaskStatusSuccessors", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WsResponse GetTaskStatusSuccessors(string taskId, string groupId, string domainId, string categoryId, string statusSet, string withExtraInfo) {
+            object[] results = this.Invoke("GetTaskStatusSuccessors", new object[] {
+                        taskId,
+                        groupId,
+                        domainId,
+                        categoryId,
+                        statusSet,
+                        withExtraInfo});
+            return ((WsResponse)(results[0]));
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public enum ViewState {
+        
+        /// <remarks/>
+        Unchanged,
+        
+        /// <remarks/>
+        Added,
+        
+        /// <remarks/>
+        Modified,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class TsAction {
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class TaskHistoryItem {
+    }
 }
