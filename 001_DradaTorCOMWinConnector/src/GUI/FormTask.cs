@@ -152,6 +152,7 @@ namespace DradaTor.COM.Win.Connector.GUI {
 										node.Tag = categoryTag;
 										node.ImageIndex = node.SelectedImageIndex = 2;
 										domainNode.Nodes.Add(node);
+										(domainNode.Tag as DomainTag).categories.Add(categoryTag);
 									}
 								}
 							}
@@ -230,11 +231,11 @@ namespace DradaTor.COM.Win.Connector.GUI {
 					Location		= location;
 					Size			= size;
 					hkcu.Close();
-					lbMenu.Items.Clear();
-					lbMenu.Items.Add(new TabContext(0, _Tab.Category, "Task Category", "Select Task Category", true));
-					lbMenu.Refresh();
-					lbMenu.SelectedIndex = 0;
 				}
+				lbMenu.Items.Clear();
+				lbMenu.Items.Add(new TabContext(0, _Tab.Category, "Task Category", "Select Task Category", true));
+				lbMenu.Refresh();
+				lbMenu.SelectedIndex = 0;
 			} catch { }
 			profiles	= Profile.GetAll();
 			selectProfile.Items.Clear();
