@@ -316,6 +316,9 @@ namespace DradaTor.COM.Win.Connector
             if (categoryView == null)
                 throw new TsException("Unable initialize the task object, because selected group task category not found in response object!");
 
+            request.category = categoryView;
+            request.task.categoryId = categoryView.categoryId;
+
 
             //Change the category and re-set the successor-statuses when the categoryviews' status set seems to be different
             if (categoryView.statusSet != request.task.statusSet)

@@ -330,6 +330,7 @@ namespace DradaTor.COM.Win.Connector.WsGroups
     [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://tempuri.org/")]
     public enum Type
     {
+        Account,
     }
     [global::System.SerializableAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
