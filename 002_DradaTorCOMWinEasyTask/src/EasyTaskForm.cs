@@ -62,15 +62,15 @@ namespace DradaTor.COM.Win.EasyTask
             // open, since ShowDialog on a visible form throws.
             if (taskDlg.Visible) { return; }
 
-            // In offline mode the dialog only prepares the task; in online mode it creates the
-            // task itself.
+            // In offline mode the dialog only prepares the task; in online mode it tries to create
+            // the task itself and hands it back when it cannot.
             if (this.toolOffline.Checked)
             {
-                taskDlg.Mode = FormTask._Mode.TaskIsPreparedLocally;
+                taskDlg.Mode = FormTask._Mode.Offline;
             }
             else
             {
-                taskDlg.Mode = FormTask._Mode.TaskIsCreatedInline;
+                taskDlg.Mode = FormTask._Mode.TryOnline;
             }
 
             if (taskDlg.ShowDialog() == DialogResult.OK)
@@ -120,8 +120,9 @@ namespace DradaTor.COM.Win.EasyTask
             {
                 object oTmp = null;
 
-                // Keeps the host form out of sight so that only the tray icon shows.
-                this.Hide();
+                // Keeps the host form out of sight so that only the tray icon shows; the Hide is posted,
+                // since the form is made visible only after Load returns.
+                this.BeginInvoke(new MethodInvoker(this.Hide));
 
                 // The monitor receives the same BackgroundWorker that the timer starts, so both
                 // refer to one sync run.

@@ -33,8 +33,10 @@ namespace DradaTor.COM.Win.EasyTask
 
       public Window()
       {
-        // create the handle for the window.
-        this.CreateHandle(new CreateParams());
+        // create the handle for the window; Mono cannot create one without a caption, so it gets an empty one.
+        CreateParams cp = new CreateParams();
+        cp.Caption = "";
+        this.CreateHandle(cp);
       }
 
       /// <summary>
@@ -162,5 +164,43 @@ namespace DradaTor.COM.Win.EasyTask
     #endregion
 
     private Window _window = new Window();
+  }
+
+  /// <summary>
+  /// Event Args for the event that is fired after the hot key has been pressed.
+  /// </summary>
+  public class KeyPressedEventArgs : EventArgs
+  {
+    private ModifierKeys _modifier;
+    private Keys _key;
+
+    public KeyPressedEventArgs(ModifierKeys modifier, Keys key)
+    {
+      _modifier = modifier;
+      _key = key;
+    }
+
+    public ModifierKeys Modifier
+    {
+      get { return _modifier; }
+    }
+
+    public Keys Key
+    {
+      get { return _key; }
+    }
+  }
+
+  /// <summary>
+  /// The modifiers of a hot key, with the values of the Win32 MOD_ flags.
+  /// </summary>
+  [Flags]
+  public enum ModifierKeys : uint
+  {
+    None = 0,
+    Alt = 1,
+    Control = 2,
+    Shift = 4,
+    Win = 8
   }
 }
