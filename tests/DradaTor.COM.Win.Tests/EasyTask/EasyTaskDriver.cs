@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DradaTor.COM.Win.Connector;
+using DradaTor.COM.Win.EasyTask;
+using Microsoft.Win32;
+using G = DradaTor.COM.Win.Connector.WsGroups;
+using T = DradaTor.COM.Win.Connector.WsTasks;
+
+namespace DradaTor.COM.Win.Tests.EasyTask
+{
+    /// <summary>
+    /// Starts Easy Task's tray form and drives it through its own handlers; the modal dialogs that open meanwhile are
+    /// answered from a timer in their modal loop
+    /// </summary>
+    public abstract class EasyTaskDriver : IDisposable
+    {
+        public const string Queue = @"Software\DradaTor.COM\EasyTask\LocalTasks\";
+        private readonly List<EasyTaskForm> forms = new List<EasyTaskForm>();
+
+        /// <summary>
+        /// Captions of the dialogs answered so far, in order
+        /// </summary>
+        protected readonly List<string> Dialogs = new List<string>();
+
+        protected EasyTaskDriver()
+        {
+            TestProfiles.Clear();
+        }
+
+        public static TValue Get<TValue>(object owner, string field)
+        {
+            return (TValue)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        protected EasyTaskForm Start()
+        {
+            EasyTaskForm form = null;
+            Answer(() => { form = new EasyTaskForm(); forms.Add(form); form.Show(); Application.DoEvents(); });
+            return form;
+        }
+
+        /// <summary>
+        /// Runs the action; each dialog that opens meanwhile gets the next step, or is closed when no step is left
+        /// </summary>
+        protected void Answer(Action action, params Action<Form>[] steps)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            int next = 0;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    answered.RemoveWhere(f => !f.Visible);
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+                    if (dialog == null)
+                        return;
+                    answered.Add(dialog);
+                    Dialogs.Add(dialog.Text);
+                    if (next < steps.Length)
+                        steps[next++](dialog);
+                    else
+                        dialog.Close();
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        /// <summary>
+        /// Pumps messages until the sync worker has finished and told the form
+        /// </summary>
+        protected static void WaitForSync(EasyTaskForm form)
+        {
+            var worker = Get<System.ComponentModel.BackgroundWorker>(form, "synchroThread");
+            for (DateTime until = DateTime.Now.AddSeconds(20); worker.IsBusy && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A task of "Public domain" prepared offline through the profile, as FormTask prepares it
+        /// </summary>
+        protected static string Prepared(string profile, string name, ulong groupId = 1)
+        {
+            Session session = new Session();
+            session.Initialize(profile);
+            Task task = new Task(session);
+            task.PrepareNew(null, new G.GroupView { groupId = groupId, domainId = 1, name = "Public domain", m_state = G.ViewState.Modified },
+                new G.GroupTaskCategoryView { categoryId = 2, groupId = groupId, domainId = 1, category = "My Task", statusSet = "MyTask" },
+                new T.GroupTaskStatusView { statusSet = "MyTask", statusCode = "Created", actionResponsible = "Leave", setMasterStatus = "Unsolved" });
+            task.TaskView.name = name;
+            return task.Serialize();
+        }
+
+        protected static RegistryKey QueueOf(string profile)
+        {
+            return Registry.CurrentUser.CreateSubKey(Queue + profile);
+        }
+
+        protected static string[] Names(string profile)
+        {
+            using (RegistryKey key = QueueOf(profile))
+                return key.GetValueNames().OrderBy(n => n.Replace("run:", "") + n).ToArray();
+        }
+
+        public void Dispose()
+        {
+            // The hotkey stand-in keeps Alt+T for a window until it is released. (Mono then fails to destroy the
+            // hook's bare NativeWindow, with an InvalidCastException, after the hotkeys are released.)
+            foreach (EasyTaskForm form in forms)
+            {
+                try { Get<KeyboardHook>(form, "hook").Dispose(); } catch (InvalidCastException) { }
+                form.Dispose();
+            }
+            forms.Clear();
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
+using DradaTor.COM.Win.Connector;
+using DradaTor.COM.Win.EasyTask;
+using Microsoft.Win32;
+using Xunit;
+
+namespace DradaTor.COM.Win.Tests.EasyTask
+{
+    /// <summary>
+    /// The tray menu's jobs against the DradaTor.COM stand-in
+    /// </summary>
+    [Collection("Server")]
+    public class ServerTrayTests : EasyTaskDriver
+    {
+        private readonly ServerFixture server;
+
+        public ServerTrayTests(ServerFixture server)
+        {
+            this.server = server;
+            TestProfiles.Write("Server", server.Provider, "demo", "demo1234");
+        }
+
+        [Fact]
+        public void NewTaskIsCreatedOnlineAndQueuedWhenWorkingOffline()
+        {
+            EasyTaskForm form = Start();
+            Click(form, "toolOffline_Click");
+            Answer(() => Click(form, "menuNewTask_Click"), TrayTests.NewTask("Written while offline"));
+            string queued = Names("server").Single();
+            Assert.Equal("Written while offline", Task.Deserialize(QueueOf("server").GetValue(queued).ToString()).request.task.name);
+
+            Click(form, "toolOffline_Click");
+            Answer(() => Click(form, "menuNewTask_Click"), TrayTests.NewTask("Created right away"));
+            Assert.True(server.Printed("group=1 category=2 status=Created name=Created right away"));
+            Assert.Single(Names("server"));
+            Assert.Equal(new[] { "New task ...", "New task ..." }, Dialogs);
+        }
+
+        [Fact]
+        public void SyncMarksEachTaskOnceSendsItAndKeepsARefusedOneWithItsResult()
+        {
+            EasyTaskForm form = Start();
+            using (RegistryKey key = QueueOf("server"))
+            {
+                key.SetValue("1", Prepared("Server", "Sent by the timer"));
+                key.SetValue("run:1", "");
+                key.SetValue("2", Prepared("Server", "Sent to a group that is gone", 999));
+            }
+
+            // A tick marks each task once (the worker is held back to look)
+            var worker = Get<System.ComponentModel.BackgroundWorker>(form, "synchroThread");
+            var send = (System.ComponentModel.DoWorkEventHandler)Delegate.CreateDelegate(typeof(System.ComponentModel.DoWorkEventHandler), form, "synchroThread_DoWork");
+            worker.DoWork -= send;
+            Click(form, "synchroStarter_Tick");
+            WaitForSync(form);
+            Assert.Equal(new[] { "1", "run:1", "2", "run:2" }, Names("server"));
+
+            // The next tick sends them: the created one is deleted, the refused one stays with the server's answer
+            worker.DoWork += send;
+            Click(form, "synchroStarter_Tick");
+            WaitForSync(form);
+            Assert.True(server.Printed("group=1 category=2 status=Created name=Sent by the timer"));
+            Assert.Equal(new[] { "2" }, Names("server"));
+            Task.Serialized refused = Task.Deserialize(QueueOf("server").GetValue("2").ToString());
+            Assert.Equal(1U, refused.result.resultCode);
+            Assert.Equal("DradaTor.COM group [id = 999] not found.", refused.result.message);
+        }
+
+        [Fact]
+        public void CheckForUpdateTellsNewerUpToDateNoDownloadAndNoProfile()
+        {
+            EasyTaskForm form = Start();
+            Action check = () => Click(form, "toolCheckForUpdate_Click");
+
+            // This build is 1.0.0.0; the stand-in offers 1.4.2 build 310
+            TestProfiles.Write("Web", "www.dradator.com", "demo", "demo1234", true, server.Provider);
+            Answer(check);
+            WithLatestVersion("{\"major\": 1, \"minor\": 0, \"revision\": 0, \"build\": 0}", () => Answer(check));
+            WithLatestVersion("null", () => Answer(check));
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\DradaTor.COM\Profiles\Web");
+            Answer(check);
+
+            Assert.Equal(new[] { "Newer version exists!", "No update available", "No update available?", "Unable to check for Updates" }, Dialogs);
+        }
+
+        /// <summary>
+        /// Runs the action with the "Web" profile going through a second stand-in whose data has Easy Task's latest
+        /// version replaced
+        /// </summary>
+        private static void WithLatestVersion(string version, Action action)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "dradator-server", "server.py")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            string stub = Path.Combine(dir, "stubs", "dradator-server");
+            string data = Path.GetTempFileName();
+            File.WriteAllText(data, Regex.Replace(File.ReadAllText(Path.Combine(stub, "data.json")), "\"EasyTask\": [^}]*}", "\"EasyTask\": " + version));
+
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            using (Process process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(stub, "server.py") + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false }))
+            {
+                try
+                {
+                    for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                        try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { }
+                    TestProfiles.Write("Web", "www.dradator.com", "demo", "demo1234", true, "127.0.0.1:" + port);
+                    action();
+                }
+                finally
+                {
+                    process.Kill();
+                    File.Delete(data);
+                }
+            }
+        }
+    }
+}

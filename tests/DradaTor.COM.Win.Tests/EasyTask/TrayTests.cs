@@ -1,0 +1,220 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DradaTor.COM.Win.Connector;
+using DradaTor.COM.Win.Connector.GUI;
+using DradaTor.COM.Win.EasyTask;
+using Microsoft.Win32;
+using Xunit;
+
+namespace DradaTor.COM.Win.Tests.EasyTask
+{
+    /// <summary>
+    /// The tray menu's jobs that need no server
+    /// </summary>
+    public class TrayTests : EasyTaskDriver
+    {
+        [Fact]
+        public void StartsHiddenInTheTrayWithAltTThenWithTheStoredSettings()
+        {
+            EasyTaskForm form = Start();
+            Assert.False(form.Visible);
+            Assert.True(Get<NotifyIcon>(form, "niEasyTask").Visible);
+            Assert.Equal(new[] { "&New Task ...", "&Monitor", "&Configuration", "Check for Update", "&Help", "&About", "Work Offline", "&Exit" },
+                Get<ContextMenuStrip>(form, "contextMenuEasyTask").Items.OfType<ToolStripMenuItem>().Select(i => i.Text));
+            KeyboardHook hook = Get<KeyboardHook>(form, "hook");
+            Assert.Equal(DradaTor.COM.Win.EasyTask.ModifierKeys.Alt, hook.CurrentModifier);
+            Assert.Equal(Keys.T, hook.CurrentKey);
+            Assert.True(Get<Timer>(form, "synchroStarter").Enabled);
+
+            // A second Easy Task cannot have the same hotkey
+            Start();
+            Assert.Equal(new[] { "HotKey registration failed" }, Dialogs);
+            Dispose();
+
+            // Stored: Ctrl+Shift+N (as Keys values) and Work Offline
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\DradaTor.COM\EasyTask\FormConfig"))
+            {
+                key.SetValue("newTaskHotkey.Key", (int)Keys.N, RegistryValueKind.DWord);
+                key.SetValue("newTaskHotkey.Modifiers", (int)(Keys.Control | Keys.Shift), RegistryValueKind.DWord);
+            }
+            Registry.CurrentUser.CreateSubKey(@"Software\DradaTor.COM\EasyTask").SetValue("WorkOffline", "True");
+            form = Start();
+            hook = Get<KeyboardHook>(form, "hook");
+            Assert.Equal(DradaTor.COM.Win.EasyTask.ModifierKeys.Control | DradaTor.COM.Win.EasyTask.ModifierKeys.Shift, hook.CurrentModifier);
+            Assert.Equal(Keys.N, hook.CurrentKey);
+            Assert.Equal(Keys.Control | Keys.Shift | Keys.N, Get<ToolStripMenuItem>(form, "menuNewTask").ShortcutKeys);
+            Assert.True(Get<ToolStripMenuItem>(form, "toolOffline").Checked);
+            Assert.False(Get<Timer>(form, "synchroStarter").Enabled);
+            Assert.Equal(new[] { "HotKey registration failed" }, Dialogs);
+        }
+
+        [Fact]
+        public void HotkeyOpensNewTaskOnceEvenWhenPressedAgain()
+        {
+            TestProfiles.Write("Local", "127.0.0.1:1", "jdoe", "secret");
+            EasyTaskForm form = Start();
+            KeyboardHook hook = Get<KeyboardHook>(form, "hook");
+            NativeWindow window = Get<NativeWindow>(hook, "_window");
+            string pressed = null;
+            hook.KeyPressed += (sender, e) => pressed += e.Modifier + "+" + e.Key + " ";
+
+            // WM_HOTKEY as Windows sends it for Alt+T: modifiers in the low word of lParam, the key in the high word
+            Message hotkey = Message.Create(window.Handle, 0x0312, (IntPtr)1, (IntPtr)(((int)Keys.T << 16) | 1));
+            Action press = () => window.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { hotkey });
+            Answer(press, dialog => { press(); dialog.Close(); });
+
+            Assert.Equal("Alt+T Alt+T ", pressed);
+            Assert.Equal(new[] { "New task ..." }, Dialogs);
+        }
+
+        [Fact]
+        public void NewTaskIsQueuedUnderItsProfileWhenTheServerCannotBeReached()
+        {
+            TestProfiles.Write("Local", "127.0.0.1:1", "jdoe", "secret");
+            EasyTaskForm form = Start();
+            Answer(() => Click(form, "menuNewTask_Click"), NewTask("Call the printer service"));
+
+            using (RegistryKey key = QueueOf("local"))
+            {
+                string name = key.GetValueNames().Single();
+                Task.Serialized queued = Task.Deserialize(key.GetValue(name).ToString());
+                Assert.Equal("Call the printer service", queued.request.task.name);
+                Assert.Equal("jdoe", queued.request.task.createdBy);
+                Guid.Parse(name);
+            }
+        }
+
+        /// <summary>
+        /// Fills FormTask in: Public domain, My Task, the name; then Create
+        /// </summary>
+        public static Action<Form> NewTask(string name)
+        {
+            return dialog =>
+            {
+                TreeView tree = Get<TreeView>(dialog, "treeHierarchy");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "My Task");
+                Get<TextBox>(dialog, "textTaskName").Text = name;
+                Click(dialog, "btnCreateTask_Click");
+            };
+        }
+
+        [Fact]
+        public void MonitorShowsTheQueueAndRefreshesWhenASyncStartsAndEnds()
+        {
+            TestProfiles.Write("Local", "127.0.0.1:1", "jdoe", "secret");
+            Task.Serialized refused = Task.Deserialize(Prepared("Local", "Order new toner"));
+            refused.result.resultCode = 1;
+            refused.result.message = "Refused by the server.";
+            using (RegistryKey key = QueueOf("local"))
+                key.SetValue("a", Prepared("Local", "Book the meeting room"));
+            using (RegistryKey key = QueueOf("other"))
+            {
+                key.SetValue("b", Task.Serialize(refused.request, refused.result));
+                key.SetValue("c", Prepared("Local", "Water the plants"));
+                key.SetValue("run:c", "");
+            }
+            EasyTaskForm form = Start();
+            string[] rows = null, after = null;
+            string states = "";
+
+            Answer(() => Click(form, "toolMonitor_Click"), monitor =>
+            {
+                ListView list = Get<ListView>(monitor, "listTasks");
+                Func<string[]> read = () => list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).OrderBy(r => r).ToArray();
+                rows = read();
+
+                // Only the task of "local" is left to send; the monitor follows the sync that a timer tick starts
+                Registry.CurrentUser.DeleteSubKeyTree(Queue + "other");
+                Get<Label>(monitor, "labelWorker").TextChanged += (sender, e) => states += ((Label)sender).Text + " ";
+                Click(form, "synchroStarter_Tick");
+                WaitForSync(form);
+                after = read();
+                monitor.Close();
+            });
+
+            Assert.Equal(new[] { "local|Book the meeting room|Waiting", "other|Order new toner|Failed: Refused by the server.", "other|Water the plants|Being sent" }, rows);
+            Assert.Equal("Sending the queued tasks ... Not sending now. ", states);
+            Assert.StartsWith("local|Book the meeting room|Failed: ", after.Single());
+        }
+
+        [Fact]
+        public void ConfigurationOkTakesEffectAndCancelStoresNothing()
+        {
+            Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
+            EasyTaskForm form = Start();
+            KeyboardHook hook = Get<KeyboardHook>(form, "hook");
+
+            Answer(() => Click(form, "toolConfig_Click"), config =>
+            {
+                Get<NumericUpDown>(config, "numSendingPeriod").Value = 5;
+                Get<CheckBox>(config, "checkTopMost").Checked = true;
+                config.GetType().GetMethod("textHotkey_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(config, new object[] { null, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.N) });
+                Assert.Equal("Ctrl+Shift+N", Get<TextBox>(config, "textHotkey").Text);
+                Get<CheckBox>(config, "checkRunOnStartup").Checked = true;
+                Get<Button>(config, "btnOK").PerformClick();
+            });
+            Assert.Equal(5 * 60 * 1000, Get<Timer>(form, "synchroStarter").Interval);
+            Assert.True(Get<FormTask>(form, "taskDlg").TopMost);
+            Assert.Equal(DradaTor.COM.Win.EasyTask.ModifierKeys.Control | DradaTor.COM.Win.EasyTask.ModifierKeys.Shift, hook.CurrentModifier);
+            Assert.Equal(Keys.N, hook.CurrentKey);
+            Assert.Equal("\"" + typeof(EasyTaskForm).Assembly.Location + "\"", Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("DradaTor.COM.EasyTask"));
+
+            // OK again with the same hotkey keeps its registration; Cancel stores nothing
+            int id = Get<int>(hook, "_currentId");
+            Answer(() => { Click(form, "toolConfig_Click"); Click(form, "toolConfig_Click"); }, config =>
+            {
+                Assert.Equal(5m, Get<NumericUpDown>(config, "numSendingPeriod").Value);
+                Get<CheckBox>(config, "checkRunOnStartup").Checked = false;
+                Get<Button>(config, "btnOK").PerformClick();
+            }, config =>
+            {
+                Get<NumericUpDown>(config, "numSendingPeriod").Value = 9;
+                Get<Button>(config, "btnCancel").PerformClick();
+            });
+            Assert.Equal(id, Get<int>(hook, "_currentId"));
+            Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("DradaTor.COM.EasyTask"));
+            Assert.Equal(5, Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\EasyTask\FormConfig").GetValue("sendingPeriod"));
+            Assert.Equal(new[] { "Easy Task Configuration", "Easy Task Configuration", "Easy Task Configuration" }, Dialogs);
+        }
+
+        [Fact]
+        public void AboutShowsTheNameAndVersionAndCloses()
+        {
+            EasyTaskForm form = Start();
+            string text = null;
+            Answer(() => Click(form, "toolAbout_Click"), about =>
+            {
+                text = Get<Label>(about, "labelProduct").Text + " " + Get<Label>(about, "labelVersion").Text;
+                ((Button)about.AcceptButton).PerformClick();
+            });
+            Assert.Equal("DradaTor.COM Easy Task Version 1.0.0.0", text);
+            Assert.Equal(new[] { "About DradaTor.COM Easy Task" }, Dialogs);
+        }
+
+        [Fact]
+        public void WorkOfflineIsToggledStoredAndPausesTheSync()
+        {
+            EasyTaskForm form = Start();
+            Click(form, "toolOffline_Click");
+            Assert.True(Get<ToolStripMenuItem>(form, "toolOffline").Checked);
+            Assert.False(Get<Timer>(form, "synchroStarter").Enabled);
+            Assert.Equal("True", Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\EasyTask").GetValue("WorkOffline"));
+
+            Click(form, "toolOffline_Click");
+            Assert.True(Get<Timer>(form, "synchroStarter").Enabled);
+            Assert.Equal("False", Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\EasyTask").GetValue("WorkOffline"));
+        }
+
+        [Fact]
+        public void ExitClosesTheTrayProgram()
+        {
+            EasyTaskForm form = Start();
+            bool closed = false;
+            form.FormClosed += (sender, e) => closed = true;
+            Click(form, "menuExit_Click");
+            Assert.True(closed);
+        }
+    }
+}
