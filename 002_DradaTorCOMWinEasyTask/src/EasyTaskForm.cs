@@ -53,6 +53,9 @@ namespace DradaTor.COM.Win.EasyTask
 
         private void menuExit_Click(object sender, EventArgs e)
         {
+            // Mono's NotifyIcon does not join the components container, so the tray icon is disposed here; left
+            // to its finalizer, it makes Mono crash on the way out.
+            niEasyTask.Dispose();
             this.Close();
         }
 
@@ -280,8 +283,17 @@ namespace DradaTor.COM.Win.EasyTask
 
         private void toolHelp_Click(object sender, EventArgs e)
         {
-            // Opens the help page through the shell, that is, in the user's default browser.
-            Process.Start("http://dradator.com/Help.aspx?Topic=DradaTor_Utils|EasyTask|Overview");
+            // Opens the help page through the shell, that is, in the user's default browser. Mono's shell start
+            // cannot open a URL, so outside Windows the desktop's URL handler, xdg-open, is called directly.
+            string helpUrl = "http://dradator.com/Help.aspx?Topic=DradaTor_Utils|EasyTask|Overview";
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + helpUrl + "\"");
+            }
+            else
+            {
+                Process.Start(helpUrl);
+            }
         }
 
         private void toolMonitor_Click(object sender, EventArgs e)

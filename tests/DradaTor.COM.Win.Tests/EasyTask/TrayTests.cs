@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -191,6 +193,30 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             });
             Assert.Equal("DradaTor.COM Easy Task Version 1.0.0.0", text);
             Assert.Equal(new[] { "About DradaTor.COM Easy Task" }, Dialogs);
+        }
+
+        [Fact]
+        public void HelpOpensTheHelpPageWithTheUrlHandler()
+        {
+            // A URL handler that notes what it was asked to open
+            string bin = Path.Combine(Path.GetTempPath(), "dradator-xdg-" + Guid.NewGuid().ToString("N"));
+            string opened = Path.Combine(bin, "opened");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + opened + "\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                Click(Start(), "toolHelp_Click");
+                for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                    System.Threading.Thread.Sleep(50);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal("http://dradator.com/Help.aspx?Topic=DradaTor_Utils|EasyTask|Overview", File.ReadAllText(opened).Trim());
         }
 
         [Fact]
