@@ -21,14 +21,21 @@ namespace DradaTor.COM.Win.Tests
         public int Port { get; private set; }
         public string Provider { get { return "127.0.0.1:" + Port; } }
 
-        public ServerFixture()
+        public ServerFixture() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// A stand-in of its own, with the data file given (null: its own data.json)
+        /// </summary>
+        internal ServerFixture(string dataFile)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
 
-            ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + FindServer() + "\" --port " + Port);
+            ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + FindServer() + "\" --port " + Port + (dataFile == null ? "" : " --data \"" + dataFile + "\""));
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
             process = Process.Start(start);
@@ -87,7 +94,7 @@ namespace DradaTor.COM.Win.Tests
             process.Dispose();
         }
 
-        private static string FindServer()
+        public static string FindServer()
         {
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
             {

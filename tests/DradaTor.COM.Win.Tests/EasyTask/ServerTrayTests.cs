@@ -1,11 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
-using System.Threading;
 using DradaTor.COM.Win.Connector;
 using DradaTor.COM.Win.EasyTask;
 using Microsoft.Win32;
@@ -96,32 +92,14 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         /// </summary>
         private static void WithLatestVersion(string version, Action action)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "dradator-server", "server.py")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            string stub = Path.Combine(dir, "stubs", "dradator-server");
             string data = Path.GetTempFileName();
-            File.WriteAllText(data, Regex.Replace(File.ReadAllText(Path.Combine(stub, "data.json")), "\"EasyTask\": [^}]*}", "\"EasyTask\": " + version));
-
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            using (Process process = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(stub, "server.py") + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false }))
+            File.WriteAllText(data, Regex.Replace(File.ReadAllText(Path.Combine(Path.GetDirectoryName(ServerFixture.FindServer()), "data.json")), "\"EasyTask\": [^}]*}", "\"EasyTask\": " + version));
+            using (ServerFixture other = new ServerFixture(data))
             {
-                try
-                {
-                    for (int i = 0; i < 100; i++, Thread.Sleep(100))
-                        try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { }
-                    TestProfiles.Write("Web", "www.dradator.com", "demo", "demo1234", true, "127.0.0.1:" + port);
-                    action();
-                }
-                finally
-                {
-                    process.Kill();
-                    File.Delete(data);
-                }
+                TestProfiles.Write("Web", "www.dradator.com", "demo", "demo1234", true, other.Provider);
+                action();
             }
+            File.Delete(data);
         }
     }
 }
