@@ -14,7 +14,7 @@ Each created task is printed on stdout.
 
     python3 server.py --port 8765 [--data data.json]
 """
-import argparse, copy, datetime, inspect, json, os, secrets, threading
+import argparse, copy, datetime, json, os, secrets, threading
 import xml.etree.ElementTree as ET
 from http.cookies import SimpleCookie
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -432,10 +432,6 @@ class Handler(BaseHTTPRequestHandler):
         if method is None:
             return self.reply(500, fault="Unknown operation '%s' of %s." % (op, url.path))
         args = {local(c.tag): parse(c) for c in call}
-        try:
-            inspect.signature(method).bind(None, host, **args)
-        except TypeError as e:
-            return self.reply(500, fault="Bad parameters of %s: %s" % (op, e))
         cookie = SimpleCookie(self.headers.get("Cookie", ""))
         db, token = self.service.db, None
         try:
@@ -455,9 +451,6 @@ class Handler(BaseHTTPRequestHandler):
         # a null result is left out (Mono's client reads <Result xsi:nil="true"/> as an empty object)
         answer = to_xml(op + "Result", result)
         self.reply(200, '<%sResponse xmlns="http://tempuri.org/">%s</%sResponse>' % (op, answer, op), token)
-
-    def do_GET(self):
-        self.reply(404, fault="Only SOAP 1.1 POST requests are answered.")
 
     def reply(self, code, content="", token=None, fault=None):
         if fault is not None:

@@ -8,6 +8,7 @@ using DradaTor.COM.Win.EasyTask;
 using Microsoft.Win32;
 using G = DradaTor.COM.Win.Connector.WsGroups;
 using T = DradaTor.COM.Win.Connector.WsTasks;
+using static DradaTor.COM.Win.Tests.Connector.LibraryTests;
 
 namespace DradaTor.COM.Win.Tests.EasyTask
 {
@@ -28,11 +29,6 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         protected EasyTaskDriver()
         {
             TestProfiles.Clear();
-        }
-
-        public static TValue Get<TValue>(object owner, string field)
-        {
-            return (TValue)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         public static void Click(object owner, string handler)
@@ -79,7 +75,7 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         /// </summary>
         protected static void WaitForSync(EasyTaskForm form)
         {
-            var worker = Get<System.ComponentModel.BackgroundWorker>(form, "synchroThread");
+            var worker = Field<System.ComponentModel.BackgroundWorker>(form, "synchroThread");
             for (DateTime until = DateTime.Now.AddSeconds(20); worker.IsBusy && DateTime.Now < until; System.Threading.Thread.Sleep(20))
                 Application.DoEvents();
             Application.DoEvents();
@@ -117,7 +113,7 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             // hook's bare NativeWindow, with an InvalidCastException, after the hotkeys are released.)
             foreach (EasyTaskForm form in forms)
             {
-                try { Get<KeyboardHook>(form, "hook").Dispose(); } catch (InvalidCastException) { }
+                try { Field<KeyboardHook>(form, "hook").Dispose(); } catch (InvalidCastException) { }
                 form.Dispose();
             }
             forms.Clear();

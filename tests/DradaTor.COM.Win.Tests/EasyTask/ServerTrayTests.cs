@@ -6,6 +6,7 @@ using DradaTor.COM.Win.Connector;
 using DradaTor.COM.Win.EasyTask;
 using Microsoft.Win32;
 using Xunit;
+using static DradaTor.COM.Win.Tests.Connector.LibraryTests;
 
 namespace DradaTor.COM.Win.Tests.EasyTask
 {
@@ -51,7 +52,7 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             }
 
             // A tick marks each task once (the worker is held back to look)
-            var worker = Get<System.ComponentModel.BackgroundWorker>(form, "synchroThread");
+            var worker = Field<System.ComponentModel.BackgroundWorker>(form, "synchroThread");
             var send = (System.ComponentModel.DoWorkEventHandler)Delegate.CreateDelegate(typeof(System.ComponentModel.DoWorkEventHandler), form, "synchroThread_DoWork");
             worker.DoWork -= send;
             Click(form, "synchroStarter_Tick");

@@ -9,6 +9,7 @@ using DradaTor.COM.Win.Connector.GUI;
 using DradaTor.COM.Win.EasyTask;
 using Microsoft.Win32;
 using Xunit;
+using static DradaTor.COM.Win.Tests.Connector.LibraryTests;
 
 namespace DradaTor.COM.Win.Tests.EasyTask
 {
@@ -22,13 +23,13 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         {
             EasyTaskForm form = Start();
             Assert.False(form.Visible);
-            Assert.True(Get<NotifyIcon>(form, "niEasyTask").Visible);
+            Assert.True(Field<NotifyIcon>(form, "niEasyTask").Visible);
             Assert.Equal(new[] { "&New Task ...", "&Monitor", "&Configuration", "Check for Update", "&Help", "&About", "Work Offline", "&Exit" },
-                Get<ContextMenuStrip>(form, "contextMenuEasyTask").Items.OfType<ToolStripMenuItem>().Select(i => i.Text));
-            KeyboardHook hook = Get<KeyboardHook>(form, "hook");
+                Field<ContextMenuStrip>(form, "contextMenuEasyTask").Items.OfType<ToolStripMenuItem>().Select(i => i.Text));
+            KeyboardHook hook = Field<KeyboardHook>(form, "hook");
             Assert.Equal(DradaTor.COM.Win.EasyTask.ModifierKeys.Alt, hook.CurrentModifier);
             Assert.Equal(Keys.T, hook.CurrentKey);
-            Assert.True(Get<Timer>(form, "synchroStarter").Enabled);
+            Assert.True(Field<Timer>(form, "synchroStarter").Enabled);
 
             // A second Easy Task cannot have the same hotkey
             Start();
@@ -43,12 +44,12 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             }
             Registry.CurrentUser.CreateSubKey(@"Software\DradaTor.COM\EasyTask").SetValue("WorkOffline", "True");
             form = Start();
-            hook = Get<KeyboardHook>(form, "hook");
+            hook = Field<KeyboardHook>(form, "hook");
             Assert.Equal(DradaTor.COM.Win.EasyTask.ModifierKeys.Control | DradaTor.COM.Win.EasyTask.ModifierKeys.Shift, hook.CurrentModifier);
             Assert.Equal(Keys.N, hook.CurrentKey);
-            Assert.Equal(Keys.Control | Keys.Shift | Keys.N, Get<ToolStripMenuItem>(form, "menuNewTask").ShortcutKeys);
-            Assert.True(Get<ToolStripMenuItem>(form, "toolOffline").Checked);
-            Assert.False(Get<Timer>(form, "synchroStarter").Enabled);
+            Assert.Equal(Keys.Control | Keys.Shift | Keys.N, Field<ToolStripMenuItem>(form, "menuNewTask").ShortcutKeys);
+            Assert.True(Field<ToolStripMenuItem>(form, "toolOffline").Checked);
+            Assert.False(Field<Timer>(form, "synchroStarter").Enabled);
             Assert.Equal(new[] { "HotKey registration failed" }, Dialogs);
         }
 
@@ -57,8 +58,8 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         {
             TestProfiles.Write("Local", "127.0.0.1:1", "jdoe", "secret");
             EasyTaskForm form = Start();
-            KeyboardHook hook = Get<KeyboardHook>(form, "hook");
-            NativeWindow window = Get<NativeWindow>(hook, "_window");
+            KeyboardHook hook = Field<KeyboardHook>(form, "hook");
+            NativeWindow window = Field<NativeWindow>(hook, "_window");
             string pressed = null;
             hook.KeyPressed += (sender, e) => pressed += e.Modifier + "+" + e.Key + " ";
 
@@ -95,9 +96,9 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         {
             return dialog =>
             {
-                TreeView tree = Get<TreeView>(dialog, "treeHierarchy");
+                TreeView tree = Field<TreeView>(dialog, "treeHierarchy");
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "My Task");
-                Get<TextBox>(dialog, "textTaskName").Text = name;
+                Field<TextBox>(dialog, "textTaskName").Text = name;
                 Click(dialog, "btnCreateTask_Click");
             };
         }
@@ -123,13 +124,13 @@ namespace DradaTor.COM.Win.Tests.EasyTask
 
             Answer(() => Click(form, "toolMonitor_Click"), monitor =>
             {
-                ListView list = Get<ListView>(monitor, "listTasks");
+                ListView list = Field<ListView>(monitor, "listTasks");
                 Func<string[]> read = () => list.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).OrderBy(r => r).ToArray();
                 rows = read();
 
                 // Only the task of "local" is left to send; the monitor follows the sync that a timer tick starts
                 Registry.CurrentUser.DeleteSubKeyTree(Queue + "other");
-                Get<Label>(monitor, "labelWorker").TextChanged += (sender, e) => states += ((Label)sender).Text + " ";
+                Field<Label>(monitor, "labelWorker").TextChanged += (sender, e) => states += ((Label)sender).Text + " ";
                 Click(form, "synchroStarter_Tick");
                 WaitForSync(form);
                 after = read();
@@ -146,36 +147,36 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         {
             Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
             EasyTaskForm form = Start();
-            KeyboardHook hook = Get<KeyboardHook>(form, "hook");
+            KeyboardHook hook = Field<KeyboardHook>(form, "hook");
 
             Answer(() => Click(form, "toolConfig_Click"), config =>
             {
-                Get<NumericUpDown>(config, "numSendingPeriod").Value = 5;
-                Get<CheckBox>(config, "checkTopMost").Checked = true;
+                Field<NumericUpDown>(config, "numSendingPeriod").Value = 5;
+                Field<CheckBox>(config, "checkTopMost").Checked = true;
                 config.GetType().GetMethod("textHotkey_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(config, new object[] { null, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.N) });
-                Assert.Equal("Ctrl+Shift+N", Get<TextBox>(config, "textHotkey").Text);
-                Get<CheckBox>(config, "checkRunOnStartup").Checked = true;
-                Get<Button>(config, "btnOK").PerformClick();
+                Assert.Equal("Ctrl+Shift+N", Field<TextBox>(config, "textHotkey").Text);
+                Field<CheckBox>(config, "checkRunOnStartup").Checked = true;
+                Field<Button>(config, "btnOK").PerformClick();
             });
-            Assert.Equal(5 * 60 * 1000, Get<Timer>(form, "synchroStarter").Interval);
-            Assert.True(Get<FormTask>(form, "taskDlg").TopMost);
+            Assert.Equal(5 * 60 * 1000, Field<Timer>(form, "synchroStarter").Interval);
+            Assert.True(Field<FormTask>(form, "taskDlg").TopMost);
             Assert.Equal(DradaTor.COM.Win.EasyTask.ModifierKeys.Control | DradaTor.COM.Win.EasyTask.ModifierKeys.Shift, hook.CurrentModifier);
             Assert.Equal(Keys.N, hook.CurrentKey);
             Assert.Equal("\"" + typeof(EasyTaskForm).Assembly.Location + "\"", Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("DradaTor.COM.EasyTask"));
 
             // OK again with the same hotkey keeps its registration; Cancel stores nothing
-            int id = Get<int>(hook, "_currentId");
+            int id = Field<int>(hook, "_currentId");
             Answer(() => { Click(form, "toolConfig_Click"); Click(form, "toolConfig_Click"); }, config =>
             {
-                Assert.Equal(5m, Get<NumericUpDown>(config, "numSendingPeriod").Value);
-                Get<CheckBox>(config, "checkRunOnStartup").Checked = false;
-                Get<Button>(config, "btnOK").PerformClick();
+                Assert.Equal(5m, Field<NumericUpDown>(config, "numSendingPeriod").Value);
+                Field<CheckBox>(config, "checkRunOnStartup").Checked = false;
+                Field<Button>(config, "btnOK").PerformClick();
             }, config =>
             {
-                Get<NumericUpDown>(config, "numSendingPeriod").Value = 9;
-                Get<Button>(config, "btnCancel").PerformClick();
+                Field<NumericUpDown>(config, "numSendingPeriod").Value = 9;
+                Field<Button>(config, "btnCancel").PerformClick();
             });
-            Assert.Equal(id, Get<int>(hook, "_currentId"));
+            Assert.Equal(id, Field<int>(hook, "_currentId"));
             Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("DradaTor.COM.EasyTask"));
             Assert.Equal(5, Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\EasyTask\FormConfig").GetValue("sendingPeriod"));
             Assert.Equal(new[] { "Easy Task Configuration", "Easy Task Configuration", "Easy Task Configuration" }, Dialogs);
@@ -188,7 +189,7 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             string text = null;
             Answer(() => Click(form, "toolAbout_Click"), about =>
             {
-                text = Get<Label>(about, "labelProduct").Text + " " + Get<Label>(about, "labelVersion").Text;
+                text = Field<Label>(about, "labelProduct").Text + " " + Field<Label>(about, "labelVersion").Text;
                 ((Button)about.AcceptButton).PerformClick();
             });
             Assert.Equal("DradaTor.COM Easy Task Version 1.0.0.0", text);
@@ -224,12 +225,12 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         {
             EasyTaskForm form = Start();
             Click(form, "toolOffline_Click");
-            Assert.True(Get<ToolStripMenuItem>(form, "toolOffline").Checked);
-            Assert.False(Get<Timer>(form, "synchroStarter").Enabled);
+            Assert.True(Field<ToolStripMenuItem>(form, "toolOffline").Checked);
+            Assert.False(Field<Timer>(form, "synchroStarter").Enabled);
             Assert.Equal("True", Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\EasyTask").GetValue("WorkOffline"));
 
             Click(form, "toolOffline_Click");
-            Assert.True(Get<Timer>(form, "synchroStarter").Enabled);
+            Assert.True(Field<Timer>(form, "synchroStarter").Enabled);
             Assert.Equal("False", Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\EasyTask").GetValue("WorkOffline"));
         }
 
