@@ -71,6 +71,16 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         }
 
         /// <summary>
+        /// Presses keys on the display, as a user does, and pumps messages meanwhile
+        /// </summary>
+        protected static void Press(string keys)
+        {
+            System.Diagnostics.Process.Start("xdotool", "key " + keys).WaitForExit();
+            for (DateTime until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
+        /// <summary>
         /// Pumps messages until the sync worker has finished and told the form
         /// </summary>
         protected static void WaitForSync(EasyTaskForm form)

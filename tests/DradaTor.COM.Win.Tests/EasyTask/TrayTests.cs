@@ -57,18 +57,8 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         public void HotkeyOpensNewTaskOnceEvenWhenPressedAgain()
         {
             TestProfiles.Write("Local", "127.0.0.1:1", "jdoe", "secret");
-            EasyTaskForm form = Start();
-            KeyboardHook hook = Field<KeyboardHook>(form, "hook");
-            NativeWindow window = Field<NativeWindow>(hook, "_window");
-            string pressed = null;
-            hook.KeyPressed += (sender, e) => pressed += e.Modifier + "+" + e.Key + " ";
-
-            // WM_HOTKEY as Windows sends it for Alt+T: modifiers in the low word of lParam, the key in the high word
-            Message hotkey = Message.Create(window.Handle, 0x0312, (IntPtr)1, (IntPtr)(((int)Keys.T << 16) | 1));
-            Action press = () => window.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { hotkey });
-            Answer(press, dialog => { press(); dialog.Close(); });
-
-            Assert.Equal("Alt+T Alt+T ", pressed);
+            Start();
+            Answer(() => Press("alt+t"), dialog => { Press("alt+t"); dialog.Close(); });
             Assert.Equal(new[] { "New task ..." }, Dialogs);
         }
 
@@ -145,6 +135,7 @@ namespace DradaTor.COM.Win.Tests.EasyTask
         [Fact]
         public void ConfigurationOkTakesEffectAndCancelStoresNothing()
         {
+            TestProfiles.Write("Local", "127.0.0.1:1", "jdoe", "secret");
             Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
             EasyTaskForm form = Start();
             KeyboardHook hook = Field<KeyboardHook>(form, "hook");
@@ -164,6 +155,9 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             Assert.Equal(Keys.N, hook.CurrentKey);
             Assert.Equal("\"" + typeof(EasyTaskForm).Assembly.Location + "\"", Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("DradaTor.COM.EasyTask"));
 
+            // The new hotkey opens New Task, the old one no longer does
+            Answer(() => { Press("alt+t"); Press("ctrl+shift+n"); });
+
             // OK again with the same hotkey keeps its registration; Cancel stores nothing
             int id = Field<int>(hook, "_currentId");
             Answer(() => { Click(form, "toolConfig_Click"); Click(form, "toolConfig_Click"); }, config =>
@@ -179,7 +173,7 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             Assert.Equal(id, Field<int>(hook, "_currentId"));
             Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").GetValue("DradaTor.COM.EasyTask"));
             Assert.Equal(5, Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\EasyTask\FormConfig").GetValue("sendingPeriod"));
-            Assert.Equal(new[] { "Easy Task Configuration", "Easy Task Configuration", "Easy Task Configuration" }, Dialogs);
+            Assert.Equal(new[] { "Easy Task Configuration", "New task ...", "Easy Task Configuration", "Easy Task Configuration" }, Dialogs);
         }
 
         [Fact]
