@@ -63,7 +63,7 @@ namespace DradaTor.COM.Win.Connector
                 if (!(session.Profile.ProxyAutoDetection) ||
                     (session.Profile.ProxyAutoDetection && (proxyUri.ToString() != client.Url)))
                 {
-                    string proxyAddr = session.Profile.ProxyAddr;
+                    string proxyAddr = session.Profile.ProxyAutoDetection ? proxyUri.ToString() : session.Profile.ProxyAddr;
                     if (!proxyAddr.ToLower().StartsWith("http://"))
                         proxyAddr = "http://" + proxyAddr;
 
@@ -150,7 +150,8 @@ namespace DradaTor.COM.Win.Connector
                 request.categories = response.categories;
 
                 request.group.m_state = DradaTor.COM.Win.Connector.WsGroups.ViewState.Unchanged;
-                request.domain.m_state = DradaTor.COM.Win.Connector.WsGroups.ViewState.Unchanged;
+                if (request.domain != null)
+                    request.domain.m_state = DradaTor.COM.Win.Connector.WsGroups.ViewState.Unchanged;
             }
             else if (response.result.resultCode == 1)
             {
@@ -192,7 +193,7 @@ namespace DradaTor.COM.Win.Connector
                 if (!(session.Profile.ProxyAutoDetection) ||
                     (session.Profile.ProxyAutoDetection && (proxyUri.ToString() != client.Url)))
                 {
-                    string proxyAddr = session.Profile.ProxyAddr;
+                    string proxyAddr = session.Profile.ProxyAutoDetection ? proxyUri.ToString() : session.Profile.ProxyAddr;
                     if (!proxyAddr.ToLower().StartsWith("http://"))
                         proxyAddr = "http://" + proxyAddr;
 
@@ -377,7 +378,7 @@ namespace DradaTor.COM.Win.Connector
                 if (!(session.Profile.ProxyAutoDetection) ||
                     (session.Profile.ProxyAutoDetection && (proxyUri.ToString() != client.Url)))
                 {
-                    string proxyAddr = session.Profile.ProxyAddr;
+                    string proxyAddr = session.Profile.ProxyAutoDetection ? proxyUri.ToString() : session.Profile.ProxyAddr;
                     if (!proxyAddr.ToLower().StartsWith("http://"))
                         proxyAddr = "http://" + proxyAddr;
 

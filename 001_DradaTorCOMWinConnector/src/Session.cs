@@ -70,7 +70,7 @@ namespace DradaTor.COM.Win.Connector
             {
                 if (session.Profile.ProxyAutoDetection == false || (session.Profile.ProxyAutoDetection == true && proxy.ToString() != accountClient.Url))
                 {
-                    string proxyUrl = session.Profile.ProxyAddr;
+                    string proxyUrl = (session.Profile.ProxyAutoDetection == true) ? proxy.ToString() : session.Profile.ProxyAddr;
 
                     if (!proxyUrl.ToLower().StartsWith("http://"))
                     {

@@ -170,7 +170,7 @@ namespace DradaTor.COM.Win.Connector
             if (request == null || response == null || (response != null && response.succStatuses == null))
                 throw new TsException("Internal error. New task object is not properly initialized.");
 
-            if (statusCode == null)
+            if (statusCode == null && response.succStatuses.Length > 0)
                 status = response.succStatuses[0];
             else
             {
@@ -406,7 +406,7 @@ namespace DradaTor.COM.Win.Connector
             {
                 if (session.Profile.ProxyAutoDetection == false || (session.Profile.ProxyAutoDetection == true && proxy.ToString() != taskClient.Url))
                 {
-                    string proxyUrl = session.Profile.ProxyAddr;
+                    string proxyUrl = (session.Profile.ProxyAutoDetection == true) ? proxy.ToString() : session.Profile.ProxyAddr;
 
                     if (!proxyUrl.ToLower().StartsWith("http://"))
                     {

@@ -13,7 +13,7 @@ namespace DradaTor.COM.Win.Tests
     /// </summary>
     public static class TestProfiles
     {
-        public static void Write(string name, string provider, string accountId, string plainPassword, bool useProxy = false, string proxyAddr = "")
+        public static void Write(string name, string provider, string accountId, string plainPassword, bool useProxy = false, string proxyAddr = "", bool proxyAutoDetection = false)
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\DradaTor.COM\Profiles\" + name))
             {
@@ -22,7 +22,7 @@ namespace DradaTor.COM.Win.Tests
                 key.SetValue("AccountId", accountId);
                 key.SetValue("Password", plainPassword == null ? "" : Hash(plainPassword));
                 key.SetValue("UseProxy", useProxy.ToString());
-                key.SetValue("ProxyAutoDetection", "False");
+                key.SetValue("ProxyAutoDetection", proxyAutoDetection.ToString());
                 key.SetValue("ProxyAddr", proxyAddr);
                 key.SetValue("ProxyUser", "");
                 key.SetValue("ProxyPassword", "");

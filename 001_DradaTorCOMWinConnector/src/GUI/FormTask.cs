@@ -80,9 +80,10 @@ namespace DradaTor.COM.Win.Connector.GUI {
 				if (session == null) {
 					statusBasic.Text = "Opening new Session ... ";
 					statusBar.Refresh();
-					session	= new Session();
-					session.Initialize(selectProfile.SelectedItem.ToString());
-					session.Authenticate();
+					Session	newSession = new Session();
+					newSession.Initialize(selectProfile.SelectedItem.ToString());
+					newSession.Authenticate();
+					session	= newSession;
 				}
 				statusBasic.Text = "Getting Groups ... ";
 				statusBar.Refresh();
@@ -373,6 +374,13 @@ namespace DradaTor.COM.Win.Connector.GUI {
 			return enabled;
 		}
 
+		private void SelectTab(_Tab tab) {
+			for (int i = 0; i < lbMenu.Items.Count; i++) {
+				if (((TabContext)lbMenu.Items[i]).tab == tab)
+					lbMenu.SelectedIndex = i;
+			}
+		}
+
 		private void RefreshTabs() {
 		}
 
@@ -458,7 +466,7 @@ namespace DradaTor.COM.Win.Connector.GUI {
 		}
 
 		private void menuStartNextWeek_Click(object sender, EventArgs e) {
-			dtStart.Value = DateTime.Now.Date.AddDays(1 - (int)DateTime.Now.Date.DayOfWeek).AddDays(7);
+			dtStart.Value = DateTime.Now.Date.AddDays(-(((int)DateTime.Now.Date.DayOfWeek + 6) % 7)).AddDays(7);
 		}
 
 		private void menuStartYesterday_Click(object sender, EventArgs e) {
@@ -498,9 +506,9 @@ namespace DradaTor.COM.Win.Connector.GUI {
 
 		private void menuFinishWeek_Click(object sender, EventArgs e) {
 			if (panelManager.SelectedIndex == 1)
-				dtTsc.Value = DateTime.Now.Date.AddDays(1 - (int)DateTime.Now.Date.DayOfWeek).AddDays(7).AddMinutes(-1);
+				dtTsc.Value = DateTime.Now.Date.AddDays(-(((int)DateTime.Now.Date.DayOfWeek + 6) % 7)).AddDays(7).AddMinutes(-1);
 			else
-				dtFinish.Value = DateTime.Now.Date.AddDays(1 - (int)DateTime.Now.Date.DayOfWeek).AddDays(7).AddMinutes(-1);
+				dtFinish.Value = DateTime.Now.Date.AddDays(-(((int)DateTime.Now.Date.DayOfWeek + 6) % 7)).AddDays(7).AddMinutes(-1);
 		}
 
 		private void menuFinishMonth_Click(object sender, EventArgs e) {
@@ -701,6 +709,7 @@ namespace DradaTor.COM.Win.Connector.GUI {
 						}
 						retval		= true;
 					}
+					registryKey.Close();
 				}
 			} 
 			catch (Exception) {
@@ -724,7 +733,9 @@ namespace DradaTor.COM.Win.Connector.GUI {
 							registryKey.DeleteSubKeyTree("Cache.Groups");
 					}
 				}
-				registryKey		= registryKey.CreateSubKey("Cache.Groups");
+				RegistryKey		profileKey = registryKey;
+				registryKey		= profileKey.CreateSubKey("Cache.Groups");
+				profileKey.Close();
 				foreach (TreeNode tmpNode in nodes) {
 					if (tmpNode.Tag is DomainTag) {
 						DomainTag		domainTag = tmpNode.Tag as DomainTag;
@@ -751,6 +762,7 @@ namespace DradaTor.COM.Win.Connector.GUI {
 						domainKey.Close();
 					}
 				}
+				registryKey.Close();
 			} catch (Exception ex) {
 				MessageBox.Show((ex.InnerException ?? ex).Message);
 			}
@@ -787,7 +799,7 @@ namespace DradaTor.COM.Win.Connector.GUI {
 							if (ctrl[0] is CheckBox) val	= (ctrl[0] as CheckBox).Checked.ToString();
 							val		= val.ToString().Trim();
 							if (f.defaultBehavior == "Required" && val.ToString().Length == 0) {
-								lbMenu.SelectedIndex	= 3;
+								SelectTab(_Tab.UserFields);
 								MessageBox.Show("Field '" + f.fieldName + "' is mandatory, please enter value.", "Mandatory user field value is missing", MessageBoxButtons.OK, MessageBoxIcon.Information);
 								return;
 							}
@@ -795,7 +807,7 @@ namespace DradaTor.COM.Win.Connector.GUI {
 								try {
 									Convert.ToInt64(val);
 								} catch {
-									lbMenu.SelectedIndex = 3;
+									SelectTab(_Tab.UserFields);
 									MessageBox.Show("Invalid numeric value of Field '" + f.fieldName + "', please correct.", "Invalid field value", MessageBoxButtons.OK, MessageBoxIcon.Information);
 									return;
 								}
@@ -804,13 +816,13 @@ namespace DradaTor.COM.Win.Connector.GUI {
 								try {
 									Convert.ToDateTime(val);
 								} catch {
-									lbMenu.SelectedIndex = 3;
+									SelectTab(_Tab.UserFields);
 									MessageBox.Show("Invalid date value of Field '" + f.fieldName + "', please correct.", "Invalid field value", MessageBoxButtons.OK, MessageBoxIcon.Information);
 									return;
 								}
 							}
 							if ((f.datatype == "text" || f.datatype == "linetext") && val.ToString().Length > 256) {
-								lbMenu.SelectedIndex = 3;
+								SelectTab(_Tab.UserFields);
 								MessageBox.Show("Invalid text value of Field '" + f.fieldName + "', value is too long, please correct.", "Invalid field value", MessageBoxButtons.OK, MessageBoxIcon.Information);
 								return;
 							}
@@ -834,7 +846,14 @@ namespace DradaTor.COM.Win.Connector.GUI {
 						session.Initialize(selectProfile.SelectedItem.ToString());
 						session.Authenticate();
 					}
-				} catch  { mode = _Mode.Offline; }
+				} catch (Exception ex) {
+					if (mode == _Mode.Online) {
+						session	= null;
+						MessageBox.Show(ex.Message, "DradaTor.COM error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
+					}
+					mode = _Mode.Offline;
+				}
 				statusBasic.Text	= "Preparing task ...";
 				statusBar.Refresh();
 				if (treeHierarchy.SelectedNode.Tag is DomainTag) {
@@ -1078,6 +1097,8 @@ namespace DradaTor.COM.Win.Connector.GUI {
 			int				count = 0;
 			string[]			newLine = { "\n" };
 
+			for (int i = panelUserFields.Controls.Count - 1; i >= 0; i--)
+				panelUserFields.Controls[i].Dispose();
 			panelUserFields.Controls.Clear();
 			foreach (UserFieldTag field in fields) {
 				if (field.defaultBehavior == "Edit" || field.defaultBehavior == "Required") {

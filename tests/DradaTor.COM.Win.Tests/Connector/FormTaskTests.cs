@@ -8,14 +8,13 @@ using static DradaTor.COM.Win.Tests.Connector.LibraryTests;
 namespace DradaTor.COM.Win.Tests.Connector
 {
     [Collection("Server")]
-    public class FormTaskTests
+    public class FormTaskTests : DialogDriver
     {
         private readonly ServerFixture server;
 
         public FormTaskTests(ServerFixture server)
         {
             this.server = server;
-            TestProfiles.Clear();
         }
 
         private static TreeNode Domain(FormTask form, string name)
@@ -53,6 +52,30 @@ namespace DradaTor.COM.Win.Tests.Connector
 
                 Assert.True(form.WasCreated);
                 Assert.True(server.Printed("group=2 category=4 status=New name=Renew the support contract"));
+            }
+        }
+
+        [Fact]
+        public void AFailedSignInKeepsAnOnlineTaskInTheDialogAndIsTriedAgainAtTheNextRefresh()
+        {
+            TestProfiles.Write("Local", server.Provider, "demo", "not the password");
+            using (FormTask form = new FormTask { Mode = FormTask._Mode.Online })
+            {
+                form.Show();
+                Answer(() => Field<Button>(form, "toolRefresh").PerformClick());
+
+                TreeView tree = Field<TreeView>(form, "treeHierarchy");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "My Task");
+                Field<TextBox>(form, "textTaskName").Text = "Wait for the sign-in";
+                Answer(() => Field<Button>(form, "btnCreateTask").PerformClick());
+                Assert.True(form.Visible);
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+                // Once the profile has the right password, the next refresh signs in
+                TestProfiles.Write("Local", server.Provider, "demo", "demo1234");
+                Field<Button>(form, "toolRefresh").PerformClick();
+                Assert.Contains(Domain(form, "Acme Corp").Nodes.Cast<TreeNode>(), n => n.Text == "Development");
+                Assert.Equal(new[] { "DradaTor.COM error", "DradaTor.COM error" }, Dialogs);
             }
         }
     }

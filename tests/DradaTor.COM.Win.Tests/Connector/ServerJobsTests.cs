@@ -180,6 +180,22 @@ namespace DradaTor.COM.Win.Tests.Connector
 
             Products.Version version = Products.GetLatestVersion(session, Products.Product.EasyTask);
             Assert.Equal(new[] { 1, 4, 2, 310 }, new[] { version.major, version.minor, version.revision, version.build });
+
+            // With auto-detection the proxy that the system names is used, and the profile needs no address
+            TestProfiles.Write("Web", "www.dradator.com", "demo", "demo1234", true, "", true);
+            System.Net.IWebProxy system = System.Net.WebRequest.DefaultWebProxy;
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://" + server.Provider);
+            try
+            {
+                session = new Session();
+                session.Initialize("Web");
+                session.Authenticate();
+                Assert.Contains(Groups.Load(session), g => g.name == "Acme Corp");
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = system;
+            }
         }
     }
 }

@@ -13,23 +13,12 @@ using static DradaTor.COM.Win.Tests.Connector.LibraryTests;
 namespace DradaTor.COM.Win.Tests.EasyTask
 {
     /// <summary>
-    /// Starts Easy Task's tray form and drives it through its own handlers; the modal dialogs that open meanwhile are
-    /// answered from a timer in their modal loop
+    /// Starts Easy Task's tray form and drives it through its own handlers
     /// </summary>
-    public abstract class EasyTaskDriver : IDisposable
+    public abstract class EasyTaskDriver : DialogDriver, IDisposable
     {
         public const string Queue = @"Software\DradaTor.COM\EasyTask\LocalTasks\";
         private readonly List<EasyTaskForm> forms = new List<EasyTaskForm>();
-
-        /// <summary>
-        /// Captions of the dialogs answered so far, in order
-        /// </summary>
-        protected readonly List<string> Dialogs = new List<string>();
-
-        protected EasyTaskDriver()
-        {
-            TestProfiles.Clear();
-        }
 
         public static void Click(object owner, string handler)
         {
@@ -41,33 +30,6 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             EasyTaskForm form = null;
             Answer(() => { form = new EasyTaskForm(); forms.Add(form); form.Show(); Application.DoEvents(); });
             return form;
-        }
-
-        /// <summary>
-        /// Runs the action; each dialog that opens meanwhile gets the next step, or is closed when no step is left
-        /// </summary>
-        protected void Answer(Action action, params Action<Form>[] steps)
-        {
-            HashSet<Form> answered = new HashSet<Form>();
-            int next = 0;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    answered.RemoveWhere(f => !f.Visible);
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-                    if (dialog == null)
-                        return;
-                    answered.Add(dialog);
-                    Dialogs.Add(dialog.Text);
-                    if (next < steps.Length)
-                        steps[next++](dialog);
-                    else
-                        dialog.Close();
-                };
-                timer.Start();
-                action();
-            }
         }
 
         /// <summary>
