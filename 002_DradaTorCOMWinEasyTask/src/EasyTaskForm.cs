@@ -409,6 +409,7 @@ namespace DradaTor.COM.Win.EasyTask
                 {
                     synchroThread.RunWorkerAsync();
                 }
+                localTasksKey.Close();
             }
         }
 
@@ -448,6 +449,7 @@ namespace DradaTor.COM.Win.EasyTask
                                 foreach (string taskKey in taskKeys)
                                 {
                                     DradaTor.COM.Win.Connector.Task.Serialized serializedRequest = null;
+                                    currentTask = null;
                                     // Only marked tasks are sent; plain values without a marker
                                     // wait for the timer to mark them.
                                     if (taskKey.StartsWith("run:"))
@@ -465,12 +467,14 @@ namespace DradaTor.COM.Win.EasyTask
 
                                                 if (curSession == null)
                                                 {
-                                                    curSession = new Session();
+                                                    Session newSession = new Session();
                                                     // The session is built from the profile name taken
-                                                    // from the subkey and is authenticated before its
-                                                    // first task.
-                                                    curSession.Initialize(profileName);
-                                                    curSession.Authenticate();
+                                                    // from the subkey and is kept only once it is
+                                                    // authenticated, so a failed one is tried again for
+                                                    // the next task.
+                                                    newSession.Initialize(profileName);
+                                                    newSession.Authenticate();
+                                                    curSession = newSession;
                                                 }
 
                                                 currentTask = new DradaTor.COM.Win.Connector.Task(curSession);
@@ -505,11 +509,12 @@ namespace DradaTor.COM.Win.EasyTask
                                         }
                                     }
                                 }
-                                profileKey.Close();
                             }
+                            profileKey.Close();
                         }
                     }
                 }
+                localTasksKey.Close();
             }
         }
 

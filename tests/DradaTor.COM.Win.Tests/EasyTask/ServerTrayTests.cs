@@ -51,6 +51,20 @@ namespace DradaTor.COM.Win.Tests.EasyTask
                 key.SetValue("2", Prepared("Server", "Sent to a group that is gone", 999));
             }
 
+            // Of two more profiles, the one that the worker reaches second can't sign in
+            string[] profiles;
+            using (RegistryKey queues = Registry.CurrentUser.CreateSubKey(Queue.TrimEnd('\\')))
+            {
+                queues.CreateSubKey("first").Close();
+                queues.CreateSubKey("second").Close();
+                profiles = queues.GetSubKeyNames().Where(n => n == "first" || n == "second").ToArray();
+            }
+            TestProfiles.Write(profiles[0], server.Provider, "demo", "demo1234");
+            TestProfiles.Write(profiles[1], server.Provider, "demo", "not the password");
+            foreach (string profile in profiles)
+                using (RegistryKey key = QueueOf(profile))
+                    key.SetValue("3", Prepared(profile, "Sent through the profile " + profile));
+
             // A tick marks each task once (the worker is held back to look)
             var worker = Field<System.ComponentModel.BackgroundWorker>(form, "synchroThread");
             var send = (System.ComponentModel.DoWorkEventHandler)Delegate.CreateDelegate(typeof(System.ComponentModel.DoWorkEventHandler), form, "synchroThread_DoWork");
@@ -68,6 +82,10 @@ namespace DradaTor.COM.Win.Tests.EasyTask
             Task.Serialized refused = Task.Deserialize(QueueOf("server").GetValue("2").ToString());
             Assert.Equal(1U, refused.result.resultCode);
             Assert.Equal("DradaTor.COM group [id = 999] not found.", refused.result.message);
+            Assert.True(server.Printed("name=Sent through the profile " + profiles[0]));
+            Task.Serialized signInFailed = Task.Deserialize(QueueOf(profiles[1]).GetValue("3").ToString());
+            Assert.Equal(1U, signInFailed.result.resultCode);
+            Assert.Equal("Invalid account identification or password.", signInFailed.result.message);
         }
 
         [Fact]
