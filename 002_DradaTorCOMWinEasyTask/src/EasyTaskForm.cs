@@ -403,13 +403,15 @@ namespace DradaTor.COM.Win.EasyTask
                         }
                     }
                 }
+                // Closed before the worker starts: under Mono, closing a key also ends every other
+                // open key of the same path, the worker's among them.
+                localTasksKey.Close();
                 // The worker starts only when at least one marker exists; IsBusy was false at the
                 // top of this handler, so RunWorkerAsync does not find it running.
                 if (taskCount > 0)
                 {
                     synchroThread.RunWorkerAsync();
                 }
-                localTasksKey.Close();
             }
         }
 
