@@ -211,7 +211,7 @@ namespace DradaTor.COM.Win.Connector.GUI {
 
 		private void FormTask_Load(object sender, EventArgs e) {
 			string[]			profiles	= null;
-			RegistryKey			hkcu;
+			RegistryKey			formTaskKey;
 			Point				location	= this.Location;
 			Size				size		= this.Size;
 			string				selectedProfile	= null;
@@ -220,18 +220,18 @@ namespace DradaTor.COM.Win.Connector.GUI {
 			task	= null;
 			created	= false;
 			try {
-				hkcu		= Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\Connector\FormTask");
-				if (hkcu != null) {
-					object		key;
-					if ( (key = hkcu.GetValue("Location.X")) != null) location.X = Convert.ToInt32(key);
-					if ((key = hkcu.GetValue("Location.Y")) != null) location.Y = Convert.ToInt32(key);
-					if ((key = hkcu.GetValue("Size.Width")) != null) size.Width = Convert.ToInt32(key);
-					if ((key = hkcu.GetValue("Size.Height")) != null) size.Height = Convert.ToInt32(key);
-					if ((key = hkcu.GetValue("selectProfile.SelectedItem")) != null) selectedProfile = key.ToString();
-					if ((key = hkcu.GetValue("selectedCategory")) != null) selectedCategory = key.ToString();
+				formTaskKey		= Registry.CurrentUser.OpenSubKey(@"Software\DradaTor.COM\Connector\FormTask");
+				if (formTaskKey != null) {
+					object		value;
+					if ( (value = formTaskKey.GetValue("Location.X")) != null) location.X = Convert.ToInt32(value);
+					if ((value = formTaskKey.GetValue("Location.Y")) != null) location.Y = Convert.ToInt32(value);
+					if ((value = formTaskKey.GetValue("Size.Width")) != null) size.Width = Convert.ToInt32(value);
+					if ((value = formTaskKey.GetValue("Size.Height")) != null) size.Height = Convert.ToInt32(value);
+					if ((value = formTaskKey.GetValue("selectProfile.SelectedItem")) != null) selectedProfile = value.ToString();
+					if ((value = formTaskKey.GetValue("selectedCategory")) != null) selectedCategory = value.ToString();
 					Location		= location;
 					Size			= size;
-					hkcu.Close();
+					formTaskKey.Close();
 				}
 				lbMenu.Items.Clear();
 				lbMenu.Items.Add(new TabContext(0, _Tab.Category, "Task Category", "Select Task Category", true));
@@ -245,8 +245,8 @@ namespace DradaTor.COM.Win.Connector.GUI {
 				toolRefresh.Enabled	= false;
 				MessageBox.Show("No DradaTor.COM profile configured. Firstly, please go to DradaTor.COM Config Tool and define your profile with reference to your existing DradaTor.COM account(s). To get the copy of DradaTor.COM Config utility as well as other DradaTor.COM utilities and applications, please visit http://www.dradator.example/downloads.aspx. If you still do not have DradaTor.COM account, please visit the portal at http://www.dradator.example and make your account registration.", "No DradaTor.COM profiles found", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			} else {
-				foreach (string line in profiles)
-					selectProfile.Items.Add(line);
+				foreach (string profileName in profiles)
+					selectProfile.Items.Add(profileName);
 			}
 			selectProfile.SelectedIndex	= 0;
 			selectPriority.SelectedIndex	= 0;
@@ -736,9 +736,9 @@ namespace DradaTor.COM.Win.Connector.GUI {
 				RegistryKey		profileKey = registryKey;
 				registryKey		= profileKey.CreateSubKey("Cache.Groups");
 				profileKey.Close();
-				foreach (TreeNode tmpNode in nodes) {
-					if (tmpNode.Tag is DomainTag) {
-						DomainTag		domainTag = tmpNode.Tag as DomainTag;
+				foreach (TreeNode domainNode in nodes) {
+					if (domainNode.Tag is DomainTag) {
+						DomainTag		domainTag = domainNode.Tag as DomainTag;
 						RegistryKey		domainKey = registryKey.CreateSubKey(domainTag.domainView.name);
 						domainKey.SetValue(null, domainTag.domainView.domainId.ToString(), RegistryValueKind.String);
 						xmlSerializer	= new XmlSerializer(domainTag.GetType());
@@ -746,9 +746,9 @@ namespace DradaTor.COM.Win.Connector.GUI {
 						xmlSerializer.Serialize(stringWriter, domainTag);
 						stringValue	= stringWriter.ToString();
 						domainKey.SetValue("Tag", stringValue, RegistryValueKind.String);
-						foreach (TreeNode subTmpNode in tmpNode.Nodes) {
-							if (subTmpNode.Tag is GroupTag) {
-								GroupTag		groupTag = subTmpNode.Tag as GroupTag;
+						foreach (TreeNode groupNode in domainNode.Nodes) {
+							if (groupNode.Tag is GroupTag) {
+								GroupTag		groupTag = groupNode.Tag as GroupTag;
 								RegistryKey		groupKey = domainKey.CreateSubKey(groupTag.groupView.name);
 								groupKey.SetValue(null, groupTag.groupView.groupId.ToString(), RegistryValueKind.String);
 								xmlSerializer	= new XmlSerializer(groupTag.GetType());
@@ -940,15 +940,15 @@ namespace DradaTor.COM.Win.Connector.GUI {
 		}
 
 		private void FormTask_FormClosed(object sender, FormClosedEventArgs e) {
-			RegistryKey		hkcu;
+			RegistryKey		formTaskKey;
 
 			if (WindowState == FormWindowState.Maximized || WindowState == FormWindowState.Minimized) return;
 			try {
-				hkcu = Registry.CurrentUser.CreateSubKey(@"Software\DradaTor.COM\Connector\FormTask");
-				if (hkcu != null) {
-					hkcu.SetValue("Location.X", this.Location.X, RegistryValueKind.DWord);
-					hkcu.SetValue("Location.Y", this.Location.Y, RegistryValueKind.DWord);
-					hkcu.SetValue("selectProfile.SelectedItem", selectProfile.SelectedItem.ToString(), RegistryValueKind.String);
+				formTaskKey = Registry.CurrentUser.CreateSubKey(@"Software\DradaTor.COM\Connector\FormTask");
+				if (formTaskKey != null) {
+					formTaskKey.SetValue("Location.X", this.Location.X, RegistryValueKind.DWord);
+					formTaskKey.SetValue("Location.Y", this.Location.Y, RegistryValueKind.DWord);
+					formTaskKey.SetValue("selectProfile.SelectedItem", selectProfile.SelectedItem.ToString(), RegistryValueKind.String);
 					if (treeHierarchy.SelectedNode != null) {
 						string		selectedCategory = null;
 						if (treeHierarchy.SelectedNode.Tag is DomainTag) selectedCategory = (treeHierarchy.SelectedNode.Tag as DomainTag).domainView.domainId.ToString();
@@ -959,9 +959,9 @@ namespace DradaTor.COM.Win.Connector.GUI {
 							else if (treeHierarchy.SelectedNode.Parent.Tag is DomainTag)
 								selectedCategory = (treeHierarchy.SelectedNode.Parent.Tag as DomainTag).domainView.domainId.ToString() + ",0," + (treeHierarchy.SelectedNode.Tag as CategoryTag).categoryView.categoryId.ToString();
 						}
-						hkcu.SetValue("selectedCategory", selectedCategory, RegistryValueKind.String);
+						formTaskKey.SetValue("selectedCategory", selectedCategory, RegistryValueKind.String);
 					}
-					hkcu.Close();
+					formTaskKey.Close();
 				}
 			} catch {
 			}
