@@ -478,21 +478,21 @@ namespace DradaTor.COM.Win.Connector.GUI {
 		}
 
 		private void menuFinishToday_Click(object sender, EventArgs e) {
-			if (panelManager.SelectedIndex == 1)
+			if (panelManager.SelectedIndex == (int)_Tab.Properties)
 				dtTsc.Value = DateTime.Now.Date.AddDays(1).AddMinutes(-1);
 			else
 				dtFinish.Value = DateTime.Now.Date.AddDays(1).AddMinutes(-1);
 		}
 		
 		private void menuFinishTomorrow_Click(object sender, EventArgs e) {
-			if (panelManager.SelectedIndex == 1)
+			if (panelManager.SelectedIndex == (int)_Tab.Properties)
 				dtTsc.Value = DateTime.Now.Date.AddDays(2).AddMinutes(-1);
 			else
 				dtFinish.Value = DateTime.Now.Date.AddDays(2).AddMinutes(-1);
 		}
 
 		private void menuFinishFriday_Click(object sender, EventArgs e) {
-			DateTimePicker		dtp = panelManager.SelectedIndex == 1 ? dtTsc : dtFinish;
+			DateTimePicker		dtp = panelManager.SelectedIndex == (int)_Tab.Properties ? dtTsc : dtFinish;
 
 			if (DateTime.Now.DayOfWeek == DayOfWeek.Friday)
 				menuFinishToday_Click(sender, e);
@@ -505,14 +505,14 @@ namespace DradaTor.COM.Win.Connector.GUI {
 		}
 
 		private void menuFinishWeek_Click(object sender, EventArgs e) {
-			if (panelManager.SelectedIndex == 1)
+			if (panelManager.SelectedIndex == (int)_Tab.Properties)
 				dtTsc.Value = DateTime.Now.Date.AddDays(-(((int)DateTime.Now.Date.DayOfWeek + 6) % 7)).AddDays(7).AddMinutes(-1);
 			else
 				dtFinish.Value = DateTime.Now.Date.AddDays(-(((int)DateTime.Now.Date.DayOfWeek + 6) % 7)).AddDays(7).AddMinutes(-1);
 		}
 
 		private void menuFinishMonth_Click(object sender, EventArgs e) {
-			if (panelManager.SelectedIndex == 1)
+			if (panelManager.SelectedIndex == (int)_Tab.Properties)
 				dtTsc.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddMinutes(-1);
 			else
 				dtFinish.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1).AddMinutes(-1);
