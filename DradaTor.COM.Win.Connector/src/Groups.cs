@@ -10,41 +10,29 @@ namespace DradaTor.COM.Win.Connector
         public static DradaTor.COM.Win.Connector.WsGroups.GroupView[] Load(Session session)
         {
             DradaTor.COM.Win.Connector.WsGroups.Groups client = CreateClient(session);
-            DradaTor.COM.Win.Connector.WsGroups.WsResponse response = null;
-     
-            response = client.Load();
 
-            return response.groups;
+            return client.Load().groups;
         }
 
         public static DradaTor.COM.Win.Connector.WsGroups.GroupTaskCategoryView[] GetTaskCategories(Session session, string groupId)
         {
             DradaTor.COM.Win.Connector.WsGroups.Groups client = CreateClient(session);
-            DradaTor.COM.Win.Connector.WsGroups.WsResponse response = null;
 
-            response = client.GetTaskCategories(groupId);
-
-            return response.categories;
+            return client.GetTaskCategories(groupId).categories;
         }
 
         public static WsResponse CreateGroupInit(Session session, ulong? domainId)
         {
             DradaTor.COM.Win.Connector.WsGroups.Groups client = CreateClient(session);
-            DradaTor.COM.Win.Connector.WsGroups.WsResponse response = null;
 
-            response = client.CreateGroupInit(domainId == null ? "" : domainId.Value.ToString());
-
-            return response;
+            return client.CreateGroupInit(domainId == null ? "" : domainId.Value.ToString());
         }
 
          public static WsResponse CreateGroupSave(Session session, WsRequest request)
         {
             DradaTor.COM.Win.Connector.WsGroups.Groups client = CreateClient(session);
-            DradaTor.COM.Win.Connector.WsGroups.WsResponse response = null;
 
-            response = client.CreateGroupSave(request);
-
-            return response;
+            return client.CreateGroupSave(request);
         }
         #region Helpers
         private static DradaTor.COM.Win.Connector.WsGroups.Groups CreateClient(Session session)

@@ -24,9 +24,8 @@ namespace DradaTor.COM.Win.Connector
         public static Version GetLatestVersion(Session session, Product product)
         {
             DradaTor.COM.Win.Connector.WsProducts.Products client = CreateClient(session);
-            DradaTor.COM.Win.Connector.WsProducts.VersionView view = null;
+            DradaTor.COM.Win.Connector.WsProducts.VersionView view = client.GetLatestVersion(product.ToString());
 
-            view = client.GetLatestVersion(product.ToString());
             return (view == null) ? null : Utils.CastToObject(view, typeof(Version)) as Version;
         }
 

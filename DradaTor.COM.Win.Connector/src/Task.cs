@@ -124,7 +124,7 @@ namespace DradaTor.COM.Win.Connector
                 request.task.groupId = request.group.groupId;
                 request.task.domainId = request.group.domainId;
                 request.task.categoryId = request.category.categoryId;
-                request.task.parentTaskId = (response.parentTask == null) ? (UInt64?)null : (UInt64?)response.parentTask.taskId;
+                request.task.parentTaskId = (response.parentTask == null) ? (UInt64?)null : response.parentTask.taskId;
 
                 request.task.masterStatusDate = timestamp;
                 request.task.statusBy = session.AccountId;

@@ -8,19 +8,15 @@ namespace DradaTor.COM.Win.Connector
         public static DradaTor.COM.Win.Connector.WsTasks.WsResponse CreateTaskInit(Session session, UInt64 groupId, UInt64? parentTaskId)
         {
             DradaTor.COM.Win.Connector.WsTasks.Tasks client = CreateClient(session);
-            DradaTor.COM.Win.Connector.WsTasks.WsResponse response = null;
 
-            response = client.CreateTaskInit(groupId.ToString(), parentTaskId == null ? "" : parentTaskId.Value.ToString());
-            return response;
+            return client.CreateTaskInit(groupId.ToString(), parentTaskId == null ? "" : parentTaskId.Value.ToString());
         }
 
         public static DradaTor.COM.Win.Connector.WsTasks.WsResponse CreateTaskSave(Session session, DradaTor.COM.Win.Connector.WsTasks.WsRequest request)
         {
             DradaTor.COM.Win.Connector.WsTasks.Tasks client = CreateClient(session);
-            DradaTor.COM.Win.Connector.WsTasks.WsResponse response = null;
 
-            response = client.CreateTaskSave(request);
-            return response;
+            return client.CreateTaskSave(request);
         }
 
         private static DradaTor.COM.Win.Connector.WsTasks.Tasks CreateClient(Session session)

@@ -50,15 +50,12 @@ namespace DradaTor.COM.Win.Connector.GUI
 
         public static UserFieldTag FromView(DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView view)
         {
-            UserFieldTag newTag = null;
-            newTag = Utils.CastToObject(view, typeof(UserFieldTag)) as UserFieldTag;
-            return newTag;
+            return Utils.CastToObject(view, typeof(UserFieldTag)) as UserFieldTag;
         }
 
         public static DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView ToView(UserFieldTag tag)
         {
-            DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView newView = Utils.CastToObject(tag, typeof(DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView)) as DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView;
-            return newView;
+            return Utils.CastToObject(tag, typeof(DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView)) as DradaTor.COM.Win.Connector.WsTasks.CategoryFieldView;
         }
     }
 
